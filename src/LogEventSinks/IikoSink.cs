@@ -30,13 +30,13 @@ namespace Plugin.Extension.LogEventSinks
             // Rendering happens once, before level dispatch, so every branch writes the same text.
             string line = logEvent.RenderMessage(_formatProvider);
 
-            // The exception is passed on only for Error events; an exception attached to any other
-            // level is dropped, and only the rendered text is logged.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            // The exception is passed on only for Error and Fatal events; an exception attached to any
+            // other level is dropped, and only the rendered text is logged.
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(line, logEvent.Exception);
             }
-            else if (logEvent.Level == LogEventLevel.Error)
+            else if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(line);
             }
@@ -46,7 +46,7 @@ namespace Plugin.Extension.LogEventSinks
             }
             else
             {
-                // Every level other than Error and Information, including Fatal, Debug and
+                // Every level other than Error, Fatal and Information, that is Warning, Debug and
                 // Verbose, is written to the iiko log as a warning.
                 PluginContext.Log.Warn(line);
             }
